@@ -14,7 +14,7 @@ namespace BRADANEX_Management_Center
             // These two calls must come before any window is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new GUI.Main());
+            Application.Run(new FenneLor.Forms.FenneLorMain());
         }
     }
 }

@@ -1,3 +1,5 @@
+using BRADANEX_Management_Center.Objects;
+
 namespace FenneLor
 {
     /// <summary>

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BRADANEX_Management_Center.Objects;
+using FenneLor.Forms;
 
 
 namespace BRADANEX_Management_Center.GUI

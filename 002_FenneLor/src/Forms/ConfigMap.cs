@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using FenneLor.Forms;
 using System.IO;
+using BRADANEX_Management_Center.Objects;
 
 namespace FenneLor.Forms
 {

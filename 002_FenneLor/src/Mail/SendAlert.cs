@@ -4,6 +4,7 @@ using System.Windows;
 
 using FenneLor;
 using FenneLor.FileIO;
+using BRADANEX_Management_Center.Objects;
 
 namespace FenneLor.Mail
 {
