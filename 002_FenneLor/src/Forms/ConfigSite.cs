@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using FenneLor.Forms;
+using BRADANEX_Management_Center.Objects;
 
 namespace FenneLor.Forms
 {
@@ -266,17 +267,15 @@ namespace FenneLor.Forms
 
         /// <summary>
         /// The table is turned back into an array when the form closes, so callers read BRADANEXObjects
-        /// only after ShowDialog returns. The order follows Hashtable enumeration, not list order.
+        /// only after ShowDialog returns. The order follows the keys, which is list order.
         /// </summary>
         private void ConfigSite_FormClosed(object sender, FormClosedEventArgs e)
         {
             //save the bradanexObjects as array
             bradanexObjects = new BRADANEXObject[hashBRADANEXObjects.Count];
-            int counter = 0;
-            foreach (BRADANEXObject existing in hashBRADANEXObjects.Values)
+            for (int counter = 0; counter < hashBRADANEXObjects.Count; counter++)
             {
-                bradanexObjects[counter] = existing;
-                counter++;
+                bradanexObjects[counter] = (BRADANEXObject)hashBRADANEXObjects[counter];
             }
 
             _bradanexObjects = bradanexObjects;
