@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using BRADANEXObject = BRADANEX_Management_Center.Objects.BRADANEXObject;
 using FenneLor;
 using FenneLor.FileIO;
+using FenneLor.Forms;
 using FenneLor.Mail;
 using Xunit;
 
@@ -40,6 +41,7 @@ namespace BRADANEXManagementCenter.Tests
                 form.Dispose();
             foreach (string name in Files)
                 System.IO.File.Delete(ProgramFile(name));
+            Directory.Delete(ProgramFile("img"));
         }
 
         public static string ProgramFile(string name)
@@ -104,6 +106,16 @@ namespace BRADANEXManagementCenter.Tests
         public static object Call(object owner, string name, params object[] args)
         {
             return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Shows the main window with a poll timer fast enough for a test.
+        /// </summary>
+        public static FenneLorMain Shown(FenneLorMain main)
+        {
+            main.Show();
+            Field<Timer>(main, "tmPoll").Interval = 100;
+            return main;
         }
 
         public static void Click(object owner, string name)

@@ -73,9 +73,7 @@ namespace BRADANEXManagementCenter.Tests
             StartUpMap("0", Device("127.0.0.1", 10, 10), Device("127.0.0.2", 50, 50));
             using (MailServer server = new MailServer())
             {
-                FenneLorMain main = new FenneLorMain();
-                main.Show();
-                Field<Timer>(main, "tmPoll").Interval = 100;
+                FenneLorMain main = Shown(new FenneLorMain());
                 Click(main, "tsbStart");
 
                 Assert.True(Until(() => server.Mails.Length == 2, 30));
@@ -93,9 +91,7 @@ namespace BRADANEXManagementCenter.Tests
         {
             File.Delete(ProgramFile("mailsettings.xml"));
             StartUpMap("0", Device("127.0.0.1", 10, 10));
-            FenneLorMain main = new FenneLorMain();
-            main.Show();
-            Field<Timer>(main, "tmPoll").Interval = 100;
+            FenneLorMain main = Shown(new FenneLorMain());
             Click(main, "tsbStart");
 
             Assert.StartsWith("Monitoring runs without mails", (string)Field<ListBox>(main, "lbLog").Items[0]);

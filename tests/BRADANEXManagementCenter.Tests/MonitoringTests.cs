@@ -50,13 +50,6 @@ namespace BRADANEXManagementCenter.Tests
             Assert.Equal(IconImagelist.MAP_CONNECTIVITY_LOSS, device.BradanexNode.ImageIndex);
         }
 
-        private static FenneLorMain Monitor(FenneLorMain main)
-        {
-            main.Show();
-            Field<Timer>(main, "tmPoll").Interval = 100;
-            return main;
-        }
-
         private static bool Polled(FenneLorMain main, int device, string text)
         {
             TreeView tree = Field<TreeView>(main, "tvBradanex");
@@ -67,7 +60,7 @@ namespace BRADANEXManagementCenter.Tests
         public void StartShowsEachDevicesStateAndStopWritesTheRunFlag()
         {
             StartUpMap("0", Device("127.0.0.1", 10, 10), Device("127.0.0.2", 50, 50));
-            FenneLorMain main = Monitor(new FenneLorMain());
+            FenneLorMain main = Shown(new FenneLorMain());
 
             Click(main, "tsbStart");
             Assert.Equal("1", Lines("start.conf")[1]);
@@ -87,7 +80,7 @@ namespace BRADANEXManagementCenter.Tests
         public void RunFlagResumesMonitoringAtStart()
         {
             StartUpMap("1", Device("127.0.0.1", 10, 10));
-            FenneLorMain main = Monitor(new FenneLorMain());
+            FenneLorMain main = Shown(new FenneLorMain());
 
             Assert.True(Until(() => Polled(main, 0, "Lab"), 20));
         }
@@ -98,7 +91,7 @@ namespace BRADANEXManagementCenter.Tests
             string column = "127.0.0.1 " + DeviceStandIn.ClearLogsColumn + "0.10.149.157.104.22.2";
             DeviceStandIn.Snmp("snmpset", "-c private " + column + " i 0");
             StartUpMap("1", Device("127.0.0.1", 10, 10));
-            FenneLorMain main = Monitor(new FenneLorMain());
+            FenneLorMain main = Shown(new FenneLorMain());
             Assert.True(Until(() => Polled(main, 0, "Lab"), 20));
             TreeView tree = Field<TreeView>(main, "tvBradanex");
             ListBox log = Field<ListBox>(main, "lbLog");
