@@ -142,14 +142,26 @@ namespace BRADANEXManagementCenter.Tests
         }
 
         [Fact]
-        public void LogIsReadNewestFirstAndMovedToOldLogPastOneMegabyte()
+        public void LogListShowsTheNewestFirstAndClearLogEmptiesIt()
+        {
+            File.WriteAllLines(ProgramFile("current.log"), new[] { "older", "newer" });
+            FenneLorMain main = new FenneLorMain();
+            main.Show();
+            ListBox log = Field<ListBox>(main, "lbLog");
+            Assert.Equal(new[] { "newer", "older" }, log.Items.Cast<string>());
+
+            Click(main, "tsbClearLog");
+            Assert.Empty(log.Items);
+            Assert.Empty(Lines("current.log"));
+        }
+
+        [Fact]
+        public void LogPastOneMegabyteIsMovedToOldLog()
         {
             File.WriteAllText(ProgramFile("current.log"), new string('x', 1024 * 1024 + 1));
-            FileIO file = new FileIO();
-            file.WriteLogFile("first");
-            file.WriteLogFile("second");
+            new FileIO().WriteLogFile("first");
 
-            Assert.Equal(new[] { "second", "first" }, file.ReadLogFile());
+            Assert.Equal(new[] { "first" }, Lines("current.log"));
             Assert.Equal(1024 * 1024 + 1, new FileInfo(ProgramFile("old.log")).Length);
         }
     }
