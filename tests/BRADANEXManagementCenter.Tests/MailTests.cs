@@ -87,6 +87,23 @@ namespace BRADANEXManagementCenter.Tests
         }
 
         [Fact]
+        public void MailSettingsThatFailToOpenAsAMapStayReadableAndWritable()
+        {
+            MailSettings(MailServer.Port, true, false, 1);
+            FenneLorMain main = new FenneLorMain();
+            main.Show();
+            Call(main, "OpenMap", ProgramFile("mailsettings.xml"));
+            Assert.StartsWith("The map could not be opened: ", (string)Field<ListBox>(main, "lbLog").Items[0]);
+
+            new SendAlert(1);
+            MailAlert mail = new MailAlert();
+            mail.Show();
+            Type(mail, "tbPort", "2526");
+            Click(mail, "btOK");
+            Assert.Contains("<Port>2526</Port>", File.ReadAllText(ProgramFile("mailsettings.xml")));
+        }
+
+        [Fact]
         public void MonitoringRunsWithoutMailsWhenTheSettingsCannotBeRead()
         {
             File.Delete(ProgramFile("mailsettings.xml"));

@@ -46,9 +46,8 @@ namespace FenneLor.FileIO
 			try
 			{				
 				xmlSer = new XmlSerializer(type);
-				fileStream = new FileStream(this.fileName, FileMode.Open);
-				ret = xmlSer.Deserialize(fileStream);
-				fileStream.Close();
+				using (fileStream = new FileStream(this.fileName, FileMode.Open))
+					ret = xmlSer.Deserialize(fileStream);
 			}
 			catch (Exception ex)
 			{
