@@ -99,22 +99,29 @@ namespace BRADANEXManagementCenter.Tests
             Click(site, "btAdd");
             Type(site, "tbIP", "127.0.0.5");
             Size marker = Size.Empty;
-            Point picture = Point.Empty;
+            Point clicked = Point.Empty;
             WhenShown<SetPosition>(setPosition =>
             {
-                // A double-click on the picture centres the marker on the pointer.
-                Cursor.Position = setPosition.PointToScreen(new Point(115, 70));
-                Call(setPosition, "pbBox_DoubleClick", null, System.EventArgs.Empty);
+                PictureBox picture = Field<PictureBox>(setPosition, "pbBox");
+                System.Func<int, int, Point> onPicture = (x, y) => picture.Parent.PointToScreen(new Point(picture.Left + x, picture.Top + y));
                 marker = Field<Label>(setPosition, "label").Size;
-                picture = Field<PictureBox>(setPosition, "pbBox").Location;
+                // A double-click on the picture centres the marker on the pointer...
+                Cursor.Position = onPicture(100, 60);
+                Call(setPosition, "pbBox_DoubleClick", null, System.EventArgs.Empty);
+                clicked = new Point(setPosition.PositionLeft, setPosition.PositionTop);
+                // ...and a drag moves it with the pointer.
+                Call(setPosition, "label_MouseDown", null, null);
+                Cursor.Position = onPicture(200, 150);
+                Call(setPosition, "label_MouseMove", null, null);
                 Click(setPosition, "OK");
             });
             Click(site, "btSetPosition");
             Click(site, "btSave");
             site.Close();
 
-            Assert.Equal((115 - marker.Width / 2 - picture.X).ToString(), site.BRADANEXObjects[0].Left);
-            Assert.Equal((70 - marker.Height / 2 - picture.Y).ToString(), site.BRADANEXObjects[0].Top);
+            Assert.Equal(new Point(100 - marker.Width / 2, 60 - marker.Height / 2), clicked);
+            Assert.Equal((200 - marker.Width / 2).ToString(), site.BRADANEXObjects[0].Left);
+            Assert.Equal((150 - marker.Height / 2).ToString(), site.BRADANEXObjects[0].Top);
         }
 
         [Fact]

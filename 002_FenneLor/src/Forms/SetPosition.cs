@@ -92,8 +92,8 @@ namespace FenneLor.Forms
 		{
 			// Centers the label on the pointer, so a 30×20 label starts 15 pixels left of it and
 			// 10 above it.
-			this.label.Left = this.PointToClient(Control.MousePosition).X - this.label.Width/2;			
-			this.label.Top = this.PointToClient(Control.MousePosition).Y - this.label.Height/2;
+			this.label.Left = this.splitContainer1.Panel1.PointToClient(Control.MousePosition).X - this.label.Width/2;			
+			this.label.Top = this.splitContainer1.Panel1.PointToClient(Control.MousePosition).Y - this.label.Height/2;
 		}
 
 
@@ -124,15 +124,15 @@ namespace FenneLor.Forms
 			// The label moves only while the button is held. Each axis is checked on its own,
 			// keeping the label's center half a label inside the picture, 15 pixels from the left
 			// and right edges for a 30-pixel label.
-			if((this.PointToClient(Control.MousePosition).X > this.pbBox.Left + this.label.Width/2)
-				&& (this.PointToClient(Control.MousePosition).X < this.pbBox.Left + this.pbBox.Width - this.label.Width/2) && dragDrop)
+			if((this.splitContainer1.Panel1.PointToClient(Control.MousePosition).X > this.pbBox.Left + this.label.Width/2)
+				&& (this.splitContainer1.Panel1.PointToClient(Control.MousePosition).X < this.pbBox.Left + this.pbBox.Width - this.label.Width/2) && dragDrop)
 			{ 
-				this.label.Left = this.PointToClient(Control.MousePosition).X - this.label.Width/2;	
+				this.label.Left = this.splitContainer1.Panel1.PointToClient(Control.MousePosition).X - this.label.Width/2;	
 			}
-			if((this.PointToClient(Control.MousePosition).Y > this.pbBox.Top + this.label.Height/2)
-				&& (this.PointToClient(Control.MousePosition).Y < this.pbBox.Top + this.pbBox.Height - this.label.Height/2) && dragDrop)
+			if((this.splitContainer1.Panel1.PointToClient(Control.MousePosition).Y > this.pbBox.Top + this.label.Height/2)
+				&& (this.splitContainer1.Panel1.PointToClient(Control.MousePosition).Y < this.pbBox.Top + this.pbBox.Height - this.label.Height/2) && dragDrop)
 			{
-				this.label.Top = this.PointToClient(Control.MousePosition).Y - this.label.Height/2;
+				this.label.Top = this.splitContainer1.Panel1.PointToClient(Control.MousePosition).Y - this.label.Height/2;
 			}
 		}
 
