@@ -29,11 +29,14 @@ namespace BRADANEXManagementCenter.Tests
             using (MailServer server = new MailServer())
             {
                 SendAlert alert = AlertFor(device);
+                // Alarms count as warnings too: the alarm due with them is mailed as the alarm.
+                alert.AlertSettings.BlWarning = true;
+                alert.AlertSettings.TbWarning = 1;
                 for (int poll = 1; poll <= 5; poll++)
                 {
                     alert.AlCount[0]++;
                     alert.SendTheAlert();
-                    Assert.True(Until(() => server.Mails.Length == (poll <= 2 ? 0 : 1), 5));
+                    Assert.True(Until(() => server.Mails.Length == (poll < 2 ? 0 : 1), 5));
                 }
                 string mail = server.Mails[0];
                 Assert.Contains("From: fennelor@alerts.example", mail);

@@ -205,7 +205,7 @@ namespace FenneLor.Mail
 					_count[i]++;
 
 
-					//If there were more errormessages counted, than specified in the mail-settings an
+					//If there were as many errormessages counted as specified in the mail-settings, an
 					//alert-mail will be sent...
 					if(	(_alertSettings.BlWarning && (_warCount[i] >= _alertSettings.TbWarning || _warCount[i]+_alCount[i] > _alertSettings.TbWarning)) ||
 						(_alertSettings.BlAlarm && (_alCount[i] >= _alertSettings.TbAlarm)) || 
@@ -227,17 +227,17 @@ namespace FenneLor.Mail
 							//to add other... If you want to have 2 different errors in one mail, you have to
 							//adapt this. 
 														
-							if(sent[i] < 2 && _alertSettings.BlAlarm && _alCount[i] > _alertSettings.TbAlarm)
+							if(sent[i] < 2 && _alertSettings.BlAlarm && _alCount[i] >= _alertSettings.TbAlarm)
 								errorType=2;
 							
-							if(sent[i] < 1 && _alertSettings.BlWarning &&
-								(_warCount[i] > _alertSettings.TbWarning || (_warCount[i]+_alCount[i] > _alertSettings.TbWarning)))
+							if(errorType == 0 && sent[i] < 1 && _alertSettings.BlWarning &&
+								(_warCount[i] >= _alertSettings.TbWarning || (_warCount[i]+_alCount[i] > _alertSettings.TbWarning)))
 								errorType=1;
 							
-							if(sent[i] < 3 && _alertSettings.BlSyncLoss && (_synCount[i] > _alertSettings.TbSyncLoss))
+							if(sent[i] < 3 && _alertSettings.BlSyncLoss && (_synCount[i] >= _alertSettings.TbSyncLoss))
 								errorType=3;
 
-							if(sent[i] < 4 && _alertSettings.BlConnectivity && (_conCount[i] > _alertSettings.TbConnectivity))
+							if(sent[i] < 4 && _alertSettings.BlConnectivity && (_conCount[i] >= _alertSettings.TbConnectivity))
 								errorType=4;
 
 							//Sends the mail to the receiver if he wasn't informed already about the same problem
