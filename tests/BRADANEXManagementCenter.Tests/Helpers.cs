@@ -243,10 +243,9 @@ namespace BRADANEXManagementCenter.Tests
             {
                 lock (_output)
                 {
+                    // Only the mails that have been printed whole.
                     string[] parts = _output.ToString().Split(new[] { "---------- MESSAGE FOLLOWS ----------" }, StringSplitOptions.None);
-                    string[] mails = new string[parts.Length - 1];
-                    Array.Copy(parts, 1, mails, 0, mails.Length);
-                    return mails;
+                    return parts.Skip(1).Where(mail => mail.Contains("------------ END MESSAGE ------------")).ToArray();
                 }
             }
         }
