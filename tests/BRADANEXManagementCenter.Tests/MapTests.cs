@@ -6,6 +6,7 @@ using BRADANEXObject = BRADANEX_Management_Center.Objects.BRADANEXObject;
 using FenneLor;
 using FenneLor.FileIO;
 using FenneLor.Forms;
+using FenneLor.Mail;
 using Xunit;
 using static BRADANEXManagementCenter.Tests.ProgramFolder;
 using static BRADANEXManagementCenter.Tests.Ui;
@@ -132,13 +133,19 @@ namespace BRADANEXManagementCenter.Tests
             Type(mail, "tbHost", "127.0.0.1");
             Type(mail, "tbPort", "2525");
             Type(mail, "tbEmail", "ops@example.com");
+            Type(mail, "tbUser", "ops");
+            Type(mail, "tbPassword", "s3cret");
             Field<CheckBox>(mail, "cbAlarm").Checked = true;
             Field<NumericUpDown>(mail, "numAlarm").Value = 3;
             Field<NumericUpDown>(mail, "numericUpDown").Value = 12;
             Click(mail, "btOK");
+            // The password is kept from other users of the install, yet the alerts log in with it.
+            Assert.DoesNotContain("s3cret", File.ReadAllText(ProgramFile("mailsettings.xml")));
+            Assert.Equal("s3cret", new SendAlert(1).AlertSettings.Password);
 
             MailAlert reopened = new MailAlert();
             reopened.Show();
+            Assert.Equal("s3cret", Field<Control>(reopened, "tbPassword").Text);
             Assert.Equal("127.0.0.1", Field<TextBox>(reopened, "tbHost").Text);
             Assert.Equal("2525", Field<TextBox>(reopened, "tbPort").Text);
             Assert.Equal("ops@example.com", Field<TextBox>(reopened, "tbEmail").Text);

@@ -26,7 +26,7 @@ namespace FenneLor.Forms
         {
 
             // The settings file sits beside the executable, so every user of this install shares
-            // the same mail configuration.
+            // the same mail configuration; only its password is encrypted for the user who saved it.
             Xml_Serializer xmlSer = new Xml_Serializer(Application.StartupPath + "/" + MAIL_CONFIG_FILE);
             try
             {

@@ -1,3 +1,6 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -73,13 +76,35 @@ namespace FenneLor.Mail
 
 
 		/// <summary>
-		/// Stored as plain element text, so the password is readable in the XML file.
+		/// The password in plain text; the file holds it as ProtectedPassword.
 		/// </summary>
-		[XmlElement("Password", DataType = "string")]
+		[XmlIgnore]
 		public string Password
 		{
 			get => _password;
 			set => _password = value;
+		}
+
+		/// <summary>
+		/// The password encrypted for the user who saved the settings, so other users of the
+		/// install cannot read it. A value that is not encrypted, as in files written before, is
+		/// taken as the plain password.
+		/// </summary>
+		[XmlElement("Password", DataType = "string")]
+		public string ProtectedPassword
+		{
+			get => string.IsNullOrEmpty(_password) ? _password : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(_password), null, DataProtectionScope.CurrentUser));
+			set
+			{
+				try
+				{
+					_password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+				}
+				catch (Exception)
+				{
+					_password = value;
+				}
+			}
 		}
 
 		[XmlElement("Receiver", DataType = "string")]
