@@ -396,6 +396,7 @@ namespace BRADANEX_Management_Center.GUI
 				((BRADANEXObject)hashBRADANEXObjects[lstBox.SelectedIndex]).WComm = tbWComm.Text;
 				((BRADANEXObject)hashBRADANEXObjects[lstBox.SelectedIndex]).Left = _positionLeft.ToString();
 				((BRADANEXObject)hashBRADANEXObjects[lstBox.SelectedIndex]).Top = _positionTop.ToString();
+				lstBox.Items[lstBox.SelectedIndex] = tbIP.Text;
 			}
 
 			gbAdd.Visible = false;

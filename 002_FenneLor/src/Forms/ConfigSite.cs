@@ -132,6 +132,7 @@ namespace FenneLor.Forms
                 ((BRADANEXObject)hashBRADANEXObjects[lstBox.SelectedIndex]).WComm = tbWComm.Text;
                 ((BRADANEXObject)hashBRADANEXObjects[lstBox.SelectedIndex]).Left = _positionLeft.ToString();
                 ((BRADANEXObject)hashBRADANEXObjects[lstBox.SelectedIndex]).Top = _positionTop.ToString();
+                lstBox.Items[lstBox.SelectedIndex] = tbIP.Text;
             }
 
             gbAdd.Visible = false;
@@ -185,6 +186,9 @@ namespace FenneLor.Forms
             // into the object by a later Save.
             _positionLeft = setPos.PositionLeft;
             _positionTop = setPos.PositionTop;
+            setPos.Dispose();
+            setPos.PbMap.Image?.Dispose();
+            setPos.PbMap.Dispose();
         }
 
         /// <summary>
