@@ -169,13 +169,13 @@ namespace FenneLor.Forms
                 string[] startFile = File.ReadAllLines(Application.StartupPath + START_FILE);
 
                 // An empty start.conf throws IndexOutOfRange on startFile[0], and a null
-                // _mapObject throws too; both leave the box unticked.
+                // _mapObject throws too; the box then follows the map's own StartUpMap.
                 if (_mapFile == startFile[0] || _mapObject.StartUpMap)
                     cbStartUp.Checked = true;
             }
             catch (Exception ex)
             {
-                cbStartUp.Checked = false;
+                cbStartUp.Checked = _mapObject != null && _mapObject.StartUpMap;
             }
         }
     }
