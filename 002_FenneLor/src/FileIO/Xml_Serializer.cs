@@ -29,9 +29,8 @@ namespace FenneLor.FileIO
 		{			
 			xmlSer = new XmlSerializer(obj.GetType());
 			// FileMode.Create replaces any existing file.
-			fileStream = new FileStream(this.fileName, FileMode.Create);
-			xmlSer.Serialize(fileStream, obj);
-			fileStream.Close();
+			using (fileStream = new FileStream(this.fileName, FileMode.Create))
+				xmlSer.Serialize(fileStream, obj);
 		}
 
 
