@@ -126,6 +126,23 @@ namespace BRADANEXManagementCenter.Tests
         }
 
         [Fact]
+        public void SetPositionOpensWithoutTheMapWhenItsImageIsGone()
+        {
+            ConfigSite site = new ConfigSite();
+            site.ImgFile = "img/gone.gif";
+            site.Show();
+            Click(site, "btAdd");
+            Type(site, "tbIP", "127.0.0.5");
+            CloseMessageBox();
+            WhenShown<SetPosition>(setPosition => Click(setPosition, "OK"));
+            Click(site, "btSetPosition");
+            Click(site, "btSave");
+            site.Close();
+
+            Assert.Equal("0", site.BRADANEXObjects[0].Left);
+        }
+
+        [Fact]
         public void MailSettingsComeBackAfterReopen()
         {
             MailAlert mail = new MailAlert();

@@ -171,7 +171,7 @@ namespace FenneLor.Forms
             setPos.PbMap = new PictureBox();
             try
             {
-                setPos.PbMap.Load(_imgFile);
+                setPos.PbMap.Load(System.IO.Path.Combine(Application.StartupPath, _imgFile));
             }
             catch
             {

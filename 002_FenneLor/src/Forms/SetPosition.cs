@@ -77,9 +77,11 @@ namespace FenneLor.Forms
 		#region Functions
 		private void setPosition_Load(object sender, System.EventArgs e)
 		{
-			// PbMap and its image must be set before the form loads, otherwise this throws.
+			// PbMap must be set before the form loads, otherwise this throws. Without an image, as
+			// when it could not be loaded, the picture keeps its designer size.
 			this.pbBox.Image = _pbMap.Image;
-			this.pbBox.Size = _pbMap.Image.Size;
+			if (_pbMap.Image != null)
+				this.pbBox.Size = _pbMap.Image.Size;
 			// The form grows with the image, and Panel1 scrolls when the image is larger than the
 			// form.
 			this.Width = this.pbBox.Width + 30;
